@@ -170,8 +170,7 @@ namespace Garronix
 				fileDlg.SupportMultiDottedExtensions = true;
 				fileDlg.Title = DialogTitle;
 				fileDlg.ValidateNames = true;
-				// The OpenDir parameter is never applied, and with RestoreDirectory false the
-				// dialog opens in whatever directory was used last.
+				fileDlg.InitialDirectory = OpenDir;
 				fileDlg.FileName = defaultFilename;
 
 				if (fileDlg.ShowDialog() == DialogResult.OK)
