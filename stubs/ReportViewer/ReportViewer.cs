@@ -79,26 +79,19 @@ namespace Microsoft.Reporting.WinForms
 			}
 
 			XNamespace ns = rdlc.Root.Name.Namespace;
+			XElement dataSet = rdlc.Root.Element(ns + "DataSets").Element(ns + "DataSet");
+			XElement[] fields = dataSet.Elements(ns + "Fields").Elements(ns + "Field").ToArray();
 			DataTable table = new DataTable();
-			foreach (XElement dataSet in rdlc.Root.Elements(ns + "DataSets").Elements(ns + "DataSet"))
+			foreach (XElement field in fields)
 			{
-				ReportDataSource source = LocalReport.DataSources.FirstOrDefault(s => s.Name == (string)dataSet.Attribute("Name"));
-				if (source == null || !(source.Value is IEnumerable))
-				{
-					continue;
-				}
+				table.Columns.Add((string)field.Attribute("Name"));
+			}
 
-				XElement[] fields = dataSet.Elements(ns + "Fields").Elements(ns + "Field").ToArray();
-				foreach (XElement field in fields)
-				{
-					table.Columns.Add((string)field.Attribute("Name"));
-				}
-				foreach (object item in (IEnumerable)source.Value)
-				{
-					PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
-					table.Rows.Add(fields.Select(f => properties[(string)f.Element(ns + "DataField")]?.GetValue(item)).ToArray());
-				}
-				break;
+			ReportDataSource source = LocalReport.DataSources.FirstOrDefault(s => s.Name == (string)dataSet.Attribute("Name"));
+			foreach (object item in (IEnumerable)source?.Value ?? new object[0])
+			{
+				PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+				table.Rows.Add(fields.Select(f => properties[(string)f.Element(ns + "DataField")]?.GetValue(item)).ToArray());
 			}
 
 			title.Text = LocalReport.DisplayName;
