@@ -277,11 +277,11 @@ namespace EPRptPrn
 						}
 
 						// Self time is total time minus the summed times of this handle's
-						// called-by rows, floored at 0. Example: totaltime 1000 with called-by
-						// rows of 300 and 200 gives totaltime_self 500. With 4 calls it gives
-						// average_self 125.
+						// called-by rows, floored at 0, and so is its average. Example: totaltime
+						// 1000 with called-by rows of 300 and 200 gives totaltime_self 500. With
+						// 4 calls it gives average_self 125.
 						rowTotal["totaltime_self"] = Math.Truncate(Math.Max(0, Convert.ToDouble(rowTotal["totaltime"]) - totaltime));
-						rowTotal["average_self"] = Math.Truncate((Convert.ToDouble(rowTotal["totaltime"]) - totaltime) / iCalls);
+						rowTotal["average_self"] = Math.Truncate(Math.Max(0, Convert.ToDouble(rowTotal["totaltime"]) - totaltime) / iCalls);
 					}
 					else
 					{
@@ -384,6 +384,13 @@ namespace EPRptPrn
 					// columns are strings because FormatRowValues writes grouped text into them.
 					dataSet1.Tables["total"].Columns.Add("totaltime_self", Type.GetType("System.String"));
 					dataSet1.Tables["total"].Columns.Add("average_self", Type.GetType("System.String"));
+
+					// A report with no called-by element gets an empty table, so the called-by
+					// filter still has a table and a handle column.
+					if (dataSet1.Tables["called-by"] == null)
+					{
+						dataSet1.Tables.Add("called-by").Columns.Add("handle");
+					}
 
 					// The using block disposes dataSet1, so the caller gets a copy.
 					return dataSet1.Copy();

@@ -28,11 +28,10 @@ namespace Garronix
 				MemoryStream ms = new MemoryStream();
 				byte[] ByteImage = null;
 				// Saving in RawFormat keeps the format the image was loaded from, so the bytes
-				// match the source encoding rather than a forced PNG or BMP.
-				image.Save(ms, image.RawFormat);
-				// GetBuffer returns the whole internal buffer, which is usually larger than the
-				// bytes written, so the array can end with unused zero bytes past the image data.
-				ByteImage = ms.GetBuffer();
+				// match the source encoding. An image made in memory has no encoder for its raw
+				// format, so it is saved as PNG.
+				image.Save(ms, image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.MemoryBmp) ? System.Drawing.Imaging.ImageFormat.Png : image.RawFormat);
+				ByteImage = ms.ToArray();
 				ms.Close();
 				ms.Dispose();
 
@@ -123,9 +122,11 @@ namespace Garronix
 					throw new Exception("The \"Stream\" from the \"Embedded Image\" is less than 0 bytes.");
 				}
 
-				// The bitmap is built from the resource stream and the stream is then closed; the
-				// returned Bitmap depends on GDI+ having read what it needs before the close.
-				Bitmap image = new Bitmap(stream);
+				// The bitmap is built from a copy of the resource stream. The copy is not closed
+				// because GDI+ needs it to remain open for the life of the returned Bitmap.
+				MemoryStream ms = new MemoryStream();
+				stream.CopyTo(ms);
+				Bitmap image = new Bitmap(ms);
 				stream.Close();
 				return image;
 			}
@@ -230,6 +231,7 @@ namespace Garronix
 				fileDlg.SupportMultiDottedExtensions = true;
 				fileDlg.Title = DialogTitle;
 				fileDlg.ValidateNames = true;
+				fileDlg.InitialDirectory = OpenDir;
 				fileDlg.FileName = defaultFilename;
 
 				if (fileDlg.ShowDialog() == DialogResult.OK)
@@ -350,16 +352,16 @@ namespace Garronix
 				StreamReader sr = new StreamReader(assy.GetManifestResourceStream(Filename));
 				StreamWriter sw = new StreamWriter(OutputFile);
 
-				// For an empty resource, the output file is still created by the writer above but
-				// the writer is never closed, so the file stays locked until finalization.
+				// For an empty resource, the output file is still created by the writer above,
+				// empty.
 				if (sr.Peek() != -1)
 				{
 					sw.AutoFlush = true;
 					sw.Write(sr.ReadToEnd());
 					sw.Flush();
-					sw.Close();
-					sr.Close();
 				}
+				sw.Close();
+				sr.Close();
 
 				// True is returned on every path that does not throw, so callers learn of failure
 				// only through exceptions.

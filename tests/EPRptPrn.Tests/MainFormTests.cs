@@ -51,6 +51,11 @@ namespace EPRptPrn.Tests
 			return Field<ToolStripMenuItem>(form, "ToolStripMenuItem_RecentFiles").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
 		}
 
+		static DataTable Shown(MainForm form)
+		{
+			return (DataTable)Field<Control>(form, "reportViewer1").Controls.OfType<DataGridView>().Single().DataSource;
+		}
+
 		[Fact]
 		public void CreateReport_ShowsEachKindOfMethodsFiguresInTheViewer()
 		{
@@ -58,7 +63,7 @@ namespace EPRptPrn.Tests
 			{
 				Call(form, "CreateReport", Sample);
 
-				DataTable shown = (DataTable)Field<Control>(form, "reportViewer1").Controls.OfType<DataGridView>().Single().DataSource;
+				DataTable shown = Shown(form);
 				Assert.Equal(new[] { "name", "calls", "totaltime", "average", "totaltime_self", "average_self" },
 					shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 				string[] Row(string name) => shown.Rows.Cast<DataRow>().Single(r => (string)r["name"] == name).ItemArray.Skip(1).Cast<string>().ToArray();
@@ -71,6 +76,19 @@ namespace EPRptPrn.Tests
 				Assert.Equal(new[] { "0", "0", "0", "0", "0" }, Row("Sample.Parser.Reset"));
 				Assert.Equal("Profile Report:  " + Sample, Field<ToolStripStatusLabel>(form, "StatusLabel_Filename").Text);
 			}
+		}
+
+		[Fact]
+		public void CreateReport_ReportWithNoCalledBy_SelfTimeIsTotalTime()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<report><total handle=\"1\" name=\"M\" calls=\"2\" totaltime=\"100\" average=\"0\" active=\"0\" /></report>");
+			using (MainForm form = new MainForm())
+			{
+				Call(form, "CreateReport", file);
+				Assert.Equal(new object[] { "M", "2", "100", "50", "100", "50" }, Shown(form).Rows[0].ItemArray);
+			}
+			File.Delete(file);
 		}
 
 		[Fact]
@@ -124,6 +142,17 @@ namespace EPRptPrn.Tests
 				Open(form, "c");
 				Assert.Equal(new[] { "c", "f", "e", "d", "b" }, RecentMenu(form));
 				Assert.True(Field<ToolStripMenuItem>(form, "ToolStripMenuItem_RecentFiles").Enabled);
+			}
+		}
+
+		[Fact]
+		public void ImageBytes_EndWithTheImageData()
+		{
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(3, 3))
+			{
+				byte[] bytes = Garronix.UtilityClass.CreateByteArray_FromImage(bitmap);
+				// An image made in memory is saved as PNG, which ends with its IEND chunk and CRC.
+				Assert.Equal("IEND", System.Text.Encoding.ASCII.GetString(bytes, bytes.Length - 8, 4));
 			}
 		}
 
