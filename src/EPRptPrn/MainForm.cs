@@ -190,11 +190,11 @@ namespace EPRptPrn
 
 				ToolStripMenuItem_RecentFiles.DropDownItems.Clear();
 
-				ToolStripMenuItem x;
+				ToolStripMenuItem menuItem;
 				foreach (string file in RecentFiles)
 				{
-					x = new ToolStripMenuItem(file, null, ToolStripMenuItem_RecentFiles_Click, null);
-					ToolStripMenuItem_RecentFiles.DropDownItems.Add(x);
+					menuItem = new ToolStripMenuItem(file, null, ToolStripMenuItem_RecentFiles_Click, null);
+					ToolStripMenuItem_RecentFiles.DropDownItems.Add(menuItem);
 				}
 
 				ToolStripMenuItem_RecentFiles.Enabled = true;
@@ -241,9 +241,9 @@ namespace EPRptPrn
 		}
 		private void BuildReportValues(DataSet dataset)
 		{
+			int handle = 0;
+			double calledByTime = 0;
 			int calls = 0;
-			double totaltime = 0;
-			int iCalls = 0;
 			try
 			{
 				if (dataset == null || dataset.Tables["total"].Rows.Count < 0)
@@ -258,30 +258,29 @@ namespace EPRptPrn
 				DataView dvCalledBy = new DataView(dataset.Tables["called-by"]);
 				foreach (DataRow rowTotal in dataset.Tables["total"].Rows)
 				{
-					totaltime = 0;
-					// Despite its name, this holds the row's handle, which selects its called-by
-					// rows below.
-					calls = Convert.ToInt32(rowTotal["handle"].ToString());
-					iCalls = Convert.ToInt32(rowTotal["calls"].ToString());
+					calledByTime = 0;
+					// The row's handle selects its called-by rows below.
+					handle = Convert.ToInt32(rowTotal["handle"].ToString());
+					calls = Convert.ToInt32(rowTotal["calls"].ToString());
 
 					// With zero calls every derived figure is set to 0, so nothing divides by
 					// zero.
-					if (iCalls > 0)
+					if (calls > 0)
 					{
 						// Integer division truncates, so 1000 over 3 calls gives 333.
-						rowTotal["average"] = Convert.ToInt32(rowTotal["totaltime"].ToString()) / iCalls;
-						dvCalledBy.RowFilter = "handle=" + calls.ToString();
-						foreach (DataRow rowHandle in dvCalledBy.ToTable().Rows)
+						rowTotal["average"] = Convert.ToInt32(rowTotal["totaltime"].ToString()) / calls;
+						dvCalledBy.RowFilter = "handle=" + handle.ToString();
+						foreach (DataRow rowCalledBy in dvCalledBy.ToTable().Rows)
 						{
-							totaltime += Convert.ToInt32(rowHandle["totaltime"]);
+							calledByTime += Convert.ToInt32(rowCalledBy["totaltime"]);
 						}
 
 						// Self time is total time minus the summed times of this handle's
 						// called-by rows, floored at 0, and so is its average. Example: totaltime
 						// 1000 with called-by rows of 300 and 200 gives totaltime_self 500. With
 						// 4 calls it gives average_self 125.
-						rowTotal["totaltime_self"] = Math.Truncate(Math.Max(0, Convert.ToDouble(rowTotal["totaltime"]) - totaltime));
-						rowTotal["average_self"] = Math.Truncate(Math.Max(0, Convert.ToDouble(rowTotal["totaltime"]) - totaltime) / iCalls);
+						rowTotal["totaltime_self"] = Math.Truncate(Math.Max(0, Convert.ToDouble(rowTotal["totaltime"]) - calledByTime));
+						rowTotal["average_self"] = Math.Truncate(Math.Max(0, Convert.ToDouble(rowTotal["totaltime"]) - calledByTime) / calls);
 					}
 					else
 					{
