@@ -82,10 +82,9 @@ namespace Garronix
 		{
 			try
 			{
-				// This copies only the reference, so the image reads from the caller's array and
-				// later changes to that array affect the stream's contents.
-				byte[] ByteCopy = ByteImage;
-				MemoryStream ms = new MemoryStream(ByteCopy);
+				// The stream reads from the caller's array, so later changes to that array affect
+				// the stream's contents.
+				MemoryStream ms = new MemoryStream(ByteImage);
 				// The stream is not closed here because GDI+ needs it to remain open for the life
 				// of the returned Image; closing it can make later drawing or saving fail.
 				return Image.FromStream(ms);
@@ -315,9 +314,7 @@ namespace Garronix
 				reader.Close();
 				// Encoding.Default is the system ANSI code page, so the resulting text depends on
 				// the machine's regional settings.
-				Encoding enc = Encoding.Default;
-
-				return enc.GetString(ByteBuffer);
+				return Encoding.Default.GetString(ByteBuffer);
 			}
 			catch (Exception)
 			{
